@@ -1,0 +1,103 @@
+using System;
+
+using Android.App;
+using Android.Content;
+using Android.OS;
+using Android.Runtime;
+using Android.Views;
+using Android.Widget;
+using Java.IO;
+using Java.Lang;
+using Java.Net;
+using Android.Util;
+
+namespace DirectView
+{
+    [Activity(Label = "DICOM Server", HardwareAccelerated = false)]			
+    public class DICOMServerActivity : Activity
+    {
+		TextView textIP;
+		EditText editTextPort;
+		TextView textViewLog;
+		Button buttonServer;
+		
+		TextView textAETitle;
+		EditText editTextAETitle;
+		
+		TextView textStoragePath;
+		EditText editTextStoragePath;
+		
+		
+		
+		bool runServer;
+        protected override void OnCreate(Bundle savedInstanceState)
+        {
+            base.OnCreate(savedInstanceState);
+			
+			SetContentView(Resource.Layout.DICOMServer);
+			
+			textIP = FindViewById<TextView>(Resource.Id.textViewIP);
+			editTextPort = FindViewById<EditText>(Resource.Id.editTextPort);
+			textViewLog = FindViewById<TextView>(Resource.Id.textViewLog);
+			textViewLog.MovementMethod = new Android.Text.Method.ScrollingMovementMethod();
+			buttonServer = FindViewById<Button>(Resource.Id.buttonServer);
+			
+			textAETitle = FindViewById<TextView>(Resource.Id.textViewAETitle);
+			editTextAETitle = FindViewById<EditText>(Resource.Id.editTextAETitle);
+			textStoragePath = FindViewById<TextView>(Resource.Id.textViewStoragePath);
+			editTextStoragePath = FindViewById<EditText>(Resource.Id.editTextStoragePath);
+			
+            try {
+                // Find first IPv4 address of this Android device
+                foreach(NetworkInterface netint in NetworkInterface.NetworkInterfaces)
+                {
+                    foreach(InetAddress inetAddress in netint.InetAddresses)
+                    {
+                        if (inetAddress is Inet4Address) {
+                            string ip = inetAddress.HostAddress;
+                            textIP.Text = "IP: " + ip;
+                            break;
+                        }
+                    }
+                }
+            }
+            catch (System.Exception e) {
+                Log.Info("DirectView", "DICOMServerActivity exception: " + e.Message);
+            }
+			
+			buttonServer.Click += delegate {
+				if (runServer) 
+					StartServer();
+				else
+					StopServer();
+				
+			};
+			LoadSettings();
+        }
+		
+		protected override void OnDestroy ()
+		{
+			base.OnDestroy ();
+			StopServer();
+		}
+		
+		void LoadSettings() {
+		}
+		
+		void StartServer() {
+			string port = editTextPort.Text;
+			string aeTitle = editTextAETitle.Text;
+			string storage = editTextStoragePath.Text;
+			
+			buttonServer.Text = "Stop";
+			runServer = false;
+			
+		}
+		void StopServer() {
+			buttonServer.Text = "Start";
+			runServer = true;
+			
+		}
+		
+    }
+}
