@@ -1,6 +1,5 @@
 using System;
 using Android.Runtime;
-using Java.Interop;
 
 namespace Com.Solteno.Dicom {
 	[global::Android.Runtime.Register ("com/solteno/dicom/DicomDir", DoNotGenerateAcw=true)]

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 using Android.App;
 using Android.Content;
-using Android.Hardware;
 using Android.Util;
 using Android.OS;
 using Android.Runtime;

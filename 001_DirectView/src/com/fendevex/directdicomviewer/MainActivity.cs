@@ -13,23 +13,15 @@ using OpenTK;
 using OpenTK.Graphics;
 using OpenTK.Graphics.ES20;
 
-using Java.Nio;
 using Java.Lang;
 using Java.IO;
-using Java.Util;
-using Java.Util.Concurrent;
 
-using Android.Provider;
 using Android.Text;
 using Android.Util;
 
 using System.Collections.Generic;
 
-using Android.Views.Animations;
-using Android.Animation;
 
-using Android.OpenGl;
-using Javax.Microedition.Khronos.Opengles;
 
 using com.xamarin.recipes.filepicker;
 

@@ -1,0 +1,11 @@
+using System;
+
+using Android.App;
+
+namespace DirectView
+{
+	[Activity (Label = "DICOM Push")]
+	public class DICOMPushActivity : Activity
+	{
+	}
+}

@@ -1,0 +1,11 @@
+using System;
+
+using Android.App;
+
+namespace com.xamarin.recipes.filepicker
+{
+	[Activity (Label = "Open DICOM file")]
+	public class FilePickerActivity : ListActivity
+	{
+	}
+}

@@ -1,0 +1,123 @@
+// Stand-in for the Android platform's content, OS and resource types as Xamarin.Android exposes them:
+// contexts, intents and their extras, assets read from the app's Assets folder in the output, the
+// fixed portrait screen, and the app's private files.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using Android.App;
+using Android.Util;
+
+namespace Android.OS
+{
+	public class Bundle
+	{
+		internal readonly Dictionary<string, object> values = new Dictionary<string, object> ();
+		public string GetString (string key) { object v; return values.TryGetValue (key, out v) ? v as string : null; }
+		public IList<string> GetStringArrayList (string key) { object v; return values.TryGetValue (key, out v) ? v as IList<string> : null; }
+	}
+}
+
+namespace Android.Content
+{
+	public enum FileCreationMode { Private = 0, Append = 32768 }
+
+	public class DialogClickEventArgs : EventArgs
+	{
+		public DialogClickEventArgs (int which) { Which = which; }
+		public int Which { get; private set; }
+	}
+
+	public class Context : Java.Lang.Object
+	{
+		static readonly Android.Content.Res.Resources resources = new Android.Content.Res.Resources ();
+		static readonly Android.Content.Res.AssetManager assets = new Android.Content.Res.AssetManager ();
+
+		public virtual Android.Content.Res.Resources Resources { get { return resources; } }
+		public Android.Content.Res.AssetManager Assets { get { return assets; } }
+
+		public Java.IO.File GetFileStreamPath (string name)
+		{
+			return new Java.IO.File (Path.Combine (Host.FilesDir, name));
+		}
+
+		public Stream OpenFileOutput (string name, FileCreationMode mode)
+		{
+			return new FileStream (Path.Combine (Host.FilesDir, name), mode == FileCreationMode.Append ? FileMode.Append : FileMode.Create);
+		}
+	}
+
+	public class Intent : Java.Lang.Object
+	{
+		public Intent () { }
+		public Intent (Context packageContext, Type type) { Component = type; }
+
+		internal Type Component { get; private set; }
+		public string DataString { get; internal set; }
+		public Android.OS.Bundle Extras { get; } = new Android.OS.Bundle ();
+
+		public Intent PutExtra (string name, string value) { Extras.values [name] = value; return this; }
+		public Intent PutStringArrayListExtra (string name, IList<string> value) { Extras.values [name] = value == null ? null : new List<string> (value); return this; }
+		public string GetStringExtra (string name) { return Extras.GetString (name); }
+	}
+}
+
+namespace Android.Content.PM
+{
+	[Flags]
+	public enum ConfigChanges { Orientation = 128, ScreenSize = 1024 }
+	public enum ScreenOrientation { Unspecified = -1, Landscape = 0, Portrait = 1 }
+}
+
+namespace Android.Content.Res
+{
+	public class Configuration : Java.Lang.Object { }
+
+	/// <summary>Files of the app's Assets folder, copied beside the app's assembly.</summary>
+	public class AssetManager
+	{
+		public Stream Open (string fileName)
+		{
+			return File.OpenRead (Path.Combine (AppContext.BaseDirectory, "Assets", fileName));
+		}
+	}
+
+	public class TypedArray
+	{
+		readonly int[] attrs;
+		internal TypedArray (int[] attrs) { this.attrs = attrs; }
+		public float GetDimension (int index, float defValue)
+		{
+			return attrs [index] == Android.Resource.Attribute.ActionBarSize ? Host.ActionBarHeight : defValue;
+		}
+		public void Recycle () { }
+	}
+
+	public class Resources
+	{
+		public class Theme
+		{
+			public TypedArray ObtainStyledAttributes (int[] attrs) { return new TypedArray (attrs); }
+		}
+
+		public DisplayMetrics DisplayMetrics { get; } = new DisplayMetrics { WidthPixels = Host.ScreenWidth, HeightPixels = Host.ScreenHeight, Density = 1.5f };
+
+		public Stream OpenRawResource (int id)
+		{
+			throw new Resources.NotFoundException ("no raw resource 0x" + id.ToString ("x"));
+		}
+
+		public class NotFoundException : Exception
+		{
+			public NotFoundException (string message) : base (message) { }
+		}
+	}
+}
+
+namespace Android
+{
+	public static class Resource
+	{
+		public static class Attribute { public const int ActionBarSize = 0x010102eb; }
+		public static class Layout { public const int SimpleListItem1 = 0x01090003; }
+	}
+}
