@@ -747,7 +747,7 @@ namespace DirectView
                 frameIndex = 0;
                 return;
             }
-            frameIndex = width * height * frame;
+            frameIndex = width * height * samplesPerPixel * frame;
         }
 
         public void UpdateFilenameIndex(int index)
