@@ -121,3 +121,20 @@ namespace Android
 		public static class Layout { public const int SimpleListItem1 = 0x01090003; }
 	}
 }
+
+namespace Android.OS
+{
+	/// <summary>The external storage is a folder on this machine: the setting ANDROID_EXTERNAL_STORAGE, else a folder in the temp folder.</summary>
+	public static class Environment
+	{
+		public static Java.IO.File ExternalStorageDirectory {
+			get {
+				string dir = System.Environment.GetEnvironmentVariable ("ANDROID_EXTERNAL_STORAGE");
+				if (string.IsNullOrEmpty (dir))
+					dir = Path.Combine (Path.GetTempPath (), "directview-sdcard");
+				Directory.CreateDirectory (dir);
+				return new Java.IO.File (dir);
+			}
+		}
+	}
+}
