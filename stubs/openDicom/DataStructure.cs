@@ -72,6 +72,8 @@ namespace openDicom.DataStructure.DataSet
 		public DataElement this [Tag tag] { get { return elements [tag]; } }
 		public void Add (DataElement element) { elements [element.Tag] = element; }
 		public IEnumerable<DataElement> Elements { get { return elements.Values; } }
+		/// <summary>For a sequence item, the position of its item tag in the file (DICOMDIR offsets point there).</summary>
+		public int Offset { get; set; }
 
 		/// <summary>The first value of an element as text, or null when the element is missing or empty.</summary>
 		public string GetString (int group, int element)

@@ -139,14 +139,16 @@ namespace openDicom.Encoding
 		{
 			var items = new List<DicomDataSet> ();
 			while (pos + 8 <= end) {
-				int group = U16 (pos), element = U16 (pos + 2);
+				int group = U16 (pos), element = U16 (pos + 2), start = pos;
 				uint length = U32 (pos + 4);
 				pos += 8;
 				if (group == 0xFFFE && element == 0xE0DD)
 					break;
 				if (group != 0xFFFE || element != 0xE000)
 					throw new InvalidDataException ("Expected an item in a sequence");
-				items.Add (ReadDataSet (length == 0xFFFFFFFF ? data.Length : pos + (int)length));
+				DicomDataSet item = ReadDataSet (length == 0xFFFFFFFF ? data.Length : pos + (int)length);
+				item.Offset = start;
+				items.Add (item);
 			}
 			return new Sequence (items);
 		}

@@ -200,10 +200,12 @@ namespace solteno
 	{
 		public SortedDictionary<(int group, int order, int tag), TagValue> Tags = new SortedDictionary<(int, int, int), TagValue> ();
 		public string TransferSyntax = openDicom.Encoding.TransferSyntax.ExplicitLittleEndian;
+		/// <summary>For a sequence item, where its item tag stands in the file.</summary>
+		public int Offset;
 
 		public NDataSet Clone ()
 		{
-			var c = new NDataSet { TransferSyntax = TransferSyntax };
+			var c = new NDataSet { TransferSyntax = TransferSyntax, Offset = Offset };
 			foreach (var t in Tags)
 				c.Tags [t.Key] = t.Value.Clone ();
 			return c;
@@ -233,7 +235,7 @@ namespace solteno
 
 		public static NDataSet From (openDicom.DataStructure.DataSet.DataSet set, string transferSyntax)
 		{
-			var n = new NDataSet { TransferSyntax = transferSyntax };
+			var n = new NDataSet { TransferSyntax = transferSyntax, Offset = set.Offset };
 			foreach (DataElement el in set.Elements) {
 				var v = new TagValue { Value = new Buffer (el.VR) { Data = el.Raw ?? new byte [0] }, Fragments = el.Fragments };
 				if (el.VR == "SQ")
