@@ -27,7 +27,7 @@ namespace Android.Content
 		public int Which { get; private set; }
 	}
 
-	public class Context : Java.Lang.Object
+	public partial class Context : Java.Lang.Object
 	{
 		static readonly Android.Content.Res.Resources resources = new Android.Content.Res.Resources ();
 		static readonly Android.Content.Res.AssetManager assets = new Android.Content.Res.AssetManager ();
@@ -136,5 +136,54 @@ namespace Android.OS
 				return new Java.IO.File (dir);
 			}
 		}
+	}
+}
+
+namespace Android.Content
+{
+	public interface ISharedPreferencesEditor
+	{
+		ISharedPreferencesEditor PutString (string key, string value);
+		bool Commit ();
+	}
+
+	public interface ISharedPreferences
+	{
+		string GetString (string key, string defValue);
+		ISharedPreferencesEditor Edit ();
+	}
+
+	/// <summary>Preferences kept as key=value lines in a file of the app's files folder.</summary>
+	class SharedPreferences : ISharedPreferences, ISharedPreferencesEditor
+	{
+		readonly string path;
+		readonly Dictionary<string, string> values = new Dictionary<string, string> ();
+
+		public SharedPreferences (string name)
+		{
+			path = Path.Combine (Host.FilesDir, "shared_prefs", name + ".txt");
+			if (File.Exists (path))
+				foreach (string line in File.ReadAllLines (path)) {
+					int eq = line.IndexOf ('=');
+					if (eq > 0)
+						values [line.Substring (0, eq)] = line.Substring (eq + 1);
+				}
+		}
+
+		public string GetString (string key, string defValue) { string v; return values.TryGetValue (key, out v) ? v : defValue; }
+		public ISharedPreferencesEditor Edit () { return this; }
+		public ISharedPreferencesEditor PutString (string key, string value) { values [key] = value; return this; }
+
+		public bool Commit ()
+		{
+			Directory.CreateDirectory (Path.GetDirectoryName (path));
+			File.WriteAllLines (path, System.Linq.Enumerable.Select (values, kv => kv.Key + "=" + kv.Value));
+			return true;
+		}
+	}
+
+	public partial class Context
+	{
+		public ISharedPreferences GetSharedPreferences (string name, FileCreationMode mode) { return new SharedPreferences (name); }
 	}
 }

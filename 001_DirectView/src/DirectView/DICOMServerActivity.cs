@@ -29,7 +29,8 @@ namespace DirectView
 		
 		
 		
-		bool runServer;
+		bool runServer = true;
+		DICOMServer server;
         protected override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
@@ -82,6 +83,14 @@ namespace DirectView
 		}
 		
 		void LoadSettings() {
+			ISharedPreferences settings = GetSharedPreferences("DICOMServer", FileCreationMode.Private);
+			editTextPort.Text = settings.GetString("port", "11112");
+			editTextAETitle.Text = settings.GetString("aeTitle", "DIRECTVIEW");
+			editTextStoragePath.Text = settings.GetString("storage", System.IO.Path.Combine(Android.OS.Environment.ExternalStorageDirectory.AbsolutePath, "DICOM"));
+		}
+		
+		void AppendLog(string line) {
+			RunOnUiThread(() => textViewLog.Append(line + "\n"));
 		}
 		
 		void StartServer() {
@@ -89,11 +98,27 @@ namespace DirectView
 			string aeTitle = editTextAETitle.Text;
 			string storage = editTextStoragePath.Text;
 			
+			try {
+				server = new DICOMServer(int.Parse(port), aeTitle, storage, AppendLog);
+				server.Start();
+			}
+			catch (System.Exception e) {
+				server = null;
+				AppendLog("Error: " + e.Message);
+				return;
+			}
+			GetSharedPreferences("DICOMServer", FileCreationMode.Private).Edit()
+				.PutString("port", port).PutString("aeTitle", aeTitle).PutString("storage", storage).Commit();
+			
 			buttonServer.Text = "Stop";
 			runServer = false;
 			
 		}
 		void StopServer() {
+			if (server != null) {
+				server.Stop();
+				server = null;
+			}
 			buttonServer.Text = "Start";
 			runServer = true;
 			
