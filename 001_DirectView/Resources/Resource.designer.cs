@@ -41,6 +41,24 @@ namespace DirectView
 			
 			// aapt resource value: 0x7f050007
 			public const int textViewLog = 2131034119;
+			
+			// aapt resource value: 0x7f050008
+			public const int editTextServerIP = 2131034120;
+			
+			// aapt resource value: 0x7f050009
+			public const int editTextServerPort = 2131034121;
+			
+			// aapt resource value: 0x7f05000a
+			public const int editTextServerAETitle = 2131034122;
+			
+			// aapt resource value: 0x7f05000b
+			public const int editTextFilePath = 2131034123;
+			
+			// aapt resource value: 0x7f05000c
+			public const int buttonPush = 2131034124;
+			
+			// aapt resource value: 0x7f05000d
+			public const int textViewPushLog = 2131034125;
 		}
 		
 		public partial class Layout
@@ -48,6 +66,9 @@ namespace DirectView
 			
 			// aapt resource value: 0x7f030000
 			public const int DICOMServer = 2130903040;
+			
+			// aapt resource value: 0x7f030001
+			public const int DICOMPush = 2130903041;
 		}
 	}
 }

@@ -104,5 +104,42 @@ namespace DirectView.Tests
 			Assert.Contains ("[edit editTextAETitle] VIEWERSCP", screen);
 			Assert.Contains ("[edit editTextStoragePath] " + storage, screen);
 		}
+	
+		[Fact]
+		public void PushSendsTheFileToAServerOrLogsTheConnectionError ()
+		{
+			string dir = Dicom.TempFolder (), received = Path.Combine (dir, "received");
+			Directory.CreateDirectory (received);
+			string file = Dicom.Image16 (Path.Combine (dir, "push.dcm"), "PUSHED", 4, 4, Enumerable.Range (0, 16).Select (i => (short)(i * 3)).ToArray (), true);
+			int port = FreePort ();
+			var scp = Process.Start (new ProcessStartInfo ("storescp", "-aet PUSHSCP -od " + received + " " + port) { RedirectStandardOutput = true, RedirectStandardError = true });
+			try {
+				App.StartEmpty ();
+				Host.Menu ("Push");
+				Host.WaitIdle ();
+				Assert.Contains ("== DICOM Push ==", Host.Screen ());
+				Host.EnterText ("editTextServerIP", "127.0.0.1");
+				Host.EnterText ("editTextServerPort", port.ToString ());
+				Host.EnterText ("editTextServerAETitle", "PUSHSCP");
+				Host.EnterText ("editTextFilePath", file);
+				for (int i = 0; i < 50 && Run ("echoscu", "-aec PUSHSCP 127.0.0.1 " + port) != 0; i++)
+					System.Threading.Thread.Sleep (100);   // until storescp listens
+				Host.Tap ("buttonPush");
+				for (int i = 0; i < 100 && !Host.Screen ().Contains ("Pushed"); i++)
+					System.Threading.Thread.Sleep (100);
+				Assert.Contains ("Pushed " + file + ": status 0x0000 (success)", Host.Screen ());
+				string[] stored = Directory.GetFiles (received);
+				Assert.Single (stored);
+				Assert.Equal (DataSetOf (file), DataSetOf (stored [0]));
+			} finally {
+				scp.Kill ();
+			}
+
+			Host.EnterText ("editTextServerPort", FreePort ().ToString ());
+			Host.Tap ("buttonPush");
+			for (int i = 0; i < 100 && !Host.Screen ().Contains ("Error"); i++)
+				System.Threading.Thread.Sleep (100);
+			Assert.Contains ("Error: Connection refused", Host.Screen ());
+		}
 	}
 }
