@@ -35,9 +35,9 @@ namespace solteno
 			var image = new NImage ();
 			string cs = set.Text (0x0028, 0x0004, samples == 3 ? "RGB" : "MONOCHROME2");
 			NHandler h = image.Create (columns, rows, NImage.DepthOf (allocated, signed), cs, set.Number (0x0028, 0x0102, stored - 1));
-			string spacing = set.Find (0x0028, 0, 0x0030) != null ? set.Text (0x0028, 0x0030, null) : null;
-			if (spacing != null) {
-				Buffer b = set.Find (0x0028, 0, 0x0030).Value;
+			TagValue spacing = set.Find (0x0028, 0, 0x0030);
+			if (spacing != null && spacing.Value.Size > 0) {
+				Buffer b = spacing.Value;
 				image.MmY = b.GetDouble (0) * rows;
 				image.MmX = (b.Size > 1 ? b.GetDouble (1) : b.GetDouble (0)) * columns;
 			}

@@ -17,8 +17,6 @@ namespace DirectView.Tests
 			public static long Of (Com.Solteno.Dicom.DataSet d) { return GetCPtr (d); }
 		}
 
-		static string Data (string name) { return Path.Combine (AppContext.BaseDirectory, "data", name); }
-
 		static Com.Solteno.Dicom.DataSet Load (string path)
 		{
 			Java.Lang.JavaSystem.LoadLibrary ("solteno_lib");
@@ -30,20 +28,20 @@ namespace DirectView.Tests
 		static short[] Source16 ()
 		{
 			string info;
-			return PixelRulesTests.Open (Data ("mono16.dcm"), out info).data16.Select (v => (short)v).ToArray ();
+			return PixelRulesTests.Open (Dicom.Data ("mono16.dcm"), out info).data16.Select (v => (short)v).ToArray ();
 		}
 
 		[Fact]
 		public void ReadGivesTagsDataTypesAndSequenceItems ()
 		{
-			Com.Solteno.Dicom.DataSet ds = Load (Data ("mono16.dcm"));
+			Com.Solteno.Dicom.DataSet ds = Load (Dicom.Data ("mono16.dcm"));
 			Assert.Equal ("SIXTEEN", ds.GetString (0x0010, 0, 0x0010, 0));
 			Assert.Equal (32, ds.GetSignedLong (0x0028, 0, 0x0010, 0));
 			Assert.Equal (1600.0, ds.GetDouble (0x0028, 0, 0x1051, 0));
 			Assert.Equal ("US", ds.GetDataType (0x0028, 0, 0x0011));
 			Assert.Equal ("PN", ds.GetDefaultDataType (0x0010, 0, 0x0010));
 
-			Com.Solteno.Dicom.DataSet dir = Load (Data ("DICOMDIR"));
+			Com.Solteno.Dicom.DataSet dir = Load (Dicom.Data ("DICOMDIR"));
 			Com.Solteno.Dicom.DataSet first = dir.GetSequenceItem (0x0004, 0, 0x1220, 0);
 			Assert.Equal ("PATIENT", first.GetString (0x0004, 0, 0x1430, 0));
 			Assert.Null (dir.GetSequenceItem (0x0004, 0, 0x1220, 99));
@@ -78,7 +76,7 @@ namespace DirectView.Tests
 		[Fact]
 		public void ImagesGiveTheirGeometryDepthAndPixels ()
 		{
-			Com.Solteno.Dicom.Image image = Load (Data ("mono16.dcm")).GetImage (0);
+			Com.Solteno.Dicom.Image image = Load (Dicom.Data ("mono16.dcm")).GetImage (0);
 			Assert.Equal ((32, 32, 1, 15, "MONOCHROME2"), (image.SizeX, image.SizeY, image.ChannelsNumber, image.HighBit, image.ColorSpace));
 			Assert.Equal (Com.Solteno.Dicom.Image.BitDepth.DepthS16.SwigValue (), image.Depth.SwigValue ());
 			DataHandler h = image.GetDataHandler (false);
@@ -87,7 +85,7 @@ namespace DirectView.Tests
 			image.SetSizeMm (16, 24);
 			Assert.Equal ((16.0, 24.0), (image.SizeMmX, image.SizeMmY));
 
-			Assert.Equal (2000, Load (Data ("rlemulti16.dcm")).GetImage (2).GetDataHandler (false).GetSignedLong (0));
+			Assert.Equal (2000, Load (Dicom.Data ("rlemulti16.dcm")).GetImage (2).GetDataHandler (false).GetSignedLong (0));
 
 			var created = new Com.Solteno.Dicom.Image ();
 			DataHandler ch = created.Create (4, 2, Com.Solteno.Dicom.Image.BitDepth.DepthU8, "RGB", 7);
@@ -103,7 +101,7 @@ namespace DirectView.Tests
 			Com.Solteno.Dicom.Image image = ds.GetImage (0);
 			var modality = new ModalityVOILUT (ds);
 			Assert.False (modality.IsEmpty);
-			Assert.True (new ModalityVOILUT (Load (Data ("mono16.dcm"))).IsEmpty);
+			Assert.True (new ModalityVOILUT (Load (Dicom.Data ("mono16.dcm"))).IsEmpty);
 			Com.Solteno.Dicom.Image hu = modality.AllocateOutputImage (image, 128, 128);
 			modality.RunTransform (image, 0, 0, 128, 128, hu, 0, 0);
 			DataHandler values = hu.GetDataHandler (false);
@@ -130,7 +128,7 @@ namespace DirectView.Tests
 		[Fact]
 		public void DicomDirReadsRecordsAndBuildsThemBack ()
 		{
-			var dir = new DicomDir (Load (Data ("DICOMDIR")));
+			var dir = new DicomDir (Load (Dicom.Data ("DICOMDIR")));
 			DirectoryRecord patient = dir.FirstRootRecord;
 			Assert.Equal ("PATIENT", patient.TypeString);
 			DirectoryRecord image = patient.FirstChildRecord.FirstChildRecord.FirstChildRecord;
@@ -207,15 +205,15 @@ namespace DirectView.Tests
 		[Fact]
 		public void NativeRulesConvertThroughTheVRAndRefuseWhatIsOutOfRange ()
 		{
-			Com.Solteno.Dicom.DataSet ds = Load (Data ("mono16.dcm"));
+			Com.Solteno.Dicom.DataSet ds = Load (Dicom.Data ("mono16.dcm"));
 			Assert.Equal ("32", ds.GetString (0x0028, 0, 0x0010, 0));           // US read as text
 			ds.SetString (0x0028, 0, 0x0010, 0, "48");
 			Assert.Equal (48, ds.GetSignedLong (0x0028, 0, 0x0010, 0));          // text written into US
 			Assert.Equal ((0, ""), (ds.GetSignedLong (0x0011, 0, 0x0011, 0), ds.GetString (0x0011, 0, 0x0011, 0)));   // missing tag
 			Assert.Equal (0, ds.GetSignedLong (0x0028, 0, 0x0010, 5));           // missing element
-			Assert.ThrowsAny<Exception> (() => Load (Data ("mono16.dcm")).GetImage (1));
+			Assert.ThrowsAny<Exception> (() => Load (Dicom.Data ("mono16.dcm")).GetImage (1));
 
-			Com.Solteno.Dicom.Image image = Load (Data ("mono16.dcm")).GetImage (0);
+			Com.Solteno.Dicom.Image image = Load (Dicom.Data ("mono16.dcm")).GetImage (0);
 			var identity = new TransformsChain ();
 			Assert.True (identity.IsEmpty);
 			Com.Solteno.Dicom.Image output = identity.AllocateOutputImage (image, 8, 8);

@@ -9,13 +9,11 @@ namespace DirectView.Tests
 	/// <summary>Job 9: JPEG and RLE pixel data decoded through the binding (002) and solteno_lib.</summary>
 	public class CompressedTests
 	{
-		static string Data (string name) { return Path.Combine (AppContext.BaseDirectory, "data", name); }
-
 		/// <summary>A copy in a folder of its own, so no series scan meets the other test files.</summary>
 		static string Alone (string name)
 		{
 			string path = Path.Combine (Dicom.TempFolder (), name);
-			File.Copy (Data (name), path);
+			File.Copy (Dicom.Data (name), path);
 			return path;
 		}
 

@@ -76,6 +76,9 @@ namespace DirectView.Tests
 			return Write (path, list.ToArray ());
 		}
 
+		/// <summary>A file of the tests' data folder.</summary>
+		public static string Data (string name) { return Path.Combine (AppContext.BaseDirectory, "data", name); }
+
 		public static string TempFolder ()
 		{
 			string dir = Path.Combine (Path.GetTempPath (), "directview-tests", Guid.NewGuid ().ToString ("N"));
