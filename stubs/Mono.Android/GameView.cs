@@ -1,7 +1,8 @@
 // Stand-in for Xamarin.Android's OpenTK game view (OpenTK.Platform.Android.AndroidGameView) on
 // Debian's Mesa: CreateFrameBuffer makes an OpenGL ES context on a surfaceless EGL display with a
 // pbuffer of the view's size, current on the UI thread; Android.App.Host drives OnLoad, OnResize and
-// the frames, and reads the last frame back.
+// the frames, and reads the last frame back. Mesa is told to use its softpipe driver (unless
+// GALLIUM_DRIVER is set already), since llvmpipe's code for the CPU it guesses dies on some Arm CPUs.
 using System;
 using System.Runtime.InteropServices;
 using Android.Content;
@@ -38,6 +39,7 @@ namespace OpenTK.Platform.Android
 		[DllImport (Egl)] static extern IntPtr eglGetProcAddress (string name);
 		[DllImport (Egl)] static extern IntPtr eglGetCurrentContext ();
 		[DllImport (Egl)] static extern int eglGetError ();
+		[DllImport ("libc")] static extern int setenv (string name, string value, int overwrite);
 
 		const int EGL_PLATFORM_SURFACELESS_MESA = 0x31DD, EGL_OPENGL_ES_API = 0x30A0, EGL_NONE = 0x3038;
 
@@ -60,6 +62,7 @@ namespace OpenTK.Platform.Android
 		protected internal virtual void CreateFrameBuffer ()
 		{
 			if (context == IntPtr.Zero) {
+				setenv ("GALLIUM_DRIVER", "softpipe", 0);
 				display = eglGetPlatformDisplay (EGL_PLATFORM_SURFACELESS_MESA, IntPtr.Zero, null);
 				int major, minor;
 				if (display == IntPtr.Zero || !eglInitialize (display, out major, out minor))

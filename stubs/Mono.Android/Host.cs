@@ -48,6 +48,9 @@ namespace Android.App
 			Environment.SetEnvironmentVariable ("XDG_DOCUMENTS_DIR", FilesDir);
 			ui = new Thread (Loop) { IsBackground = true, Name = "UI" };
 			ui.Start ();
+			// before the process exits, the UI thread stops between two frames for good: no GL call may run while Mesa shuts down
+			var parked = new ManualResetEventSlim ();
+			AppDomain.CurrentDomain.ProcessExit += (s, e) => { Post (() => { parked.Set (); Thread.Sleep (Timeout.Infinite); }); parked.Wait (2000); };
 		}
 
 		static void Loop ()
