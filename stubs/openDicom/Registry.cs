@@ -40,6 +40,8 @@ namespace openDicom.Registry
 
 		public DataElementDictionaryEntry[] ToArray () { return entries.Values.ToArray (); }
 
+		public static bool IsLoaded { get { return global != null; } }
+
 		/// <summary>The VR of a tag by the loaded dictionary: UL for group lengths, UN when unknown.</summary>
 		public static string VROf (Tag tag)
 		{

@@ -18,6 +18,7 @@ namespace solteno
 			if (reader.Start > 0 || reader.Length > 0)
 				data = data.Skip (reader.Start).Take (reader.Length > 0 ? reader.Length : int.MaxValue).ToArray ();
 			string transferSyntax;
+			VR.LoadDictionary ();
 			var set = DicomReader.ReadFile (data, out transferSyntax);
 			return NDataSet.From (set, transferSyntax);
 		}

@@ -1,7 +1,8 @@
 // Stand-in for the native library solteno_lib behind the com.solteno.dicom Java classes: its objects
 // (data sets, images, data handlers, streams) live in a pointer table and are reached by cPtr, as
 // SWIG's Java proxies reach C++ objects. Tags keep their VR and their value bytes (little endian);
-// getters and setters convert through the VR. Files are read with the openDicom stand-in's reader.
+// getters and setters convert through the VR. Files are read with the openDicom stand-in's reader;
+// tags' default VRs come from its element dictionary, else from the one that ships with this library.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -11,6 +12,7 @@ using System.Text;
 using openDicom.DataStructure;
 using openDicom.DataStructure.Sequence;
 using openDicom.Encoding;
+using openDicom.Registry;
 
 namespace solteno
 {
@@ -72,8 +74,16 @@ namespace solteno
 			return 1;
 		}
 
+		/// <summary>The library knows the standard tags' VRs by itself: it loads the element dictionary that ships with it when none is loaded.</summary>
+		public static void LoadDictionary ()
+		{
+			if (!DataElementDictionary.IsLoaded)
+				new DataElementDictionary ().LoadFrom (Path.Combine (Path.GetDirectoryName (typeof (VR).Assembly.Location), "dicom-elements-2007.dic"), DictionaryFileFormat.BinaryFile);
+		}
+
 		public static string Default (int group, int tag)
 		{
+			LoadDictionary ();
 			return group == 0x7FE0 && tag == 0x10 ? "OW" : openDicom.Registry.DataElementDictionary.VROf (new Tag (group, tag));
 		}
 	}

@@ -1,8 +1,10 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using Android.Runtime;
 using Com.Solteno.Dicom;
+using openDicom.Registry;
 using Xunit;
 
 namespace DirectView.Tests
@@ -34,7 +36,16 @@ namespace DirectView.Tests
 		[Fact]
 		public void ReadGivesTagsDataTypesAndSequenceItems ()
 		{
-			Com.Solteno.Dicom.DataSet ds = Load (Dicom.Data ("mono16.dcm"));
+			// an implicit VR file through the binding alone: no element dictionary of the app's is loaded
+			FieldInfo loaded = typeof (DataElementDictionary).GetField ("global", BindingFlags.NonPublic | BindingFlags.Static);
+			object appDictionary = loaded.GetValue (null);
+			loaded.SetValue (null, null);
+			Com.Solteno.Dicom.DataSet ds;
+			try {
+				ds = Load (Dicom.Data ("implicit16.dcm"));
+			} finally {
+				loaded.SetValue (null, appDictionary);
+			}
 			Assert.Equal ("SIXTEEN", ds.GetString (0x0010, 0, 0x0010, 0));
 			Assert.Equal (32, ds.GetSignedLong (0x0028, 0, 0x0010, 0));
 			Assert.Equal (1600.0, ds.GetDouble (0x0028, 0, 0x1051, 0));
