@@ -10,8 +10,20 @@ using Xunit;
 namespace DirectView.Tests
 {
 	/// <summary>Jobs 10 and 11: the Server and Push screens, with dcmtk's tools as the peers on this machine.</summary>
-	public class NetworkTests
+	public class NetworkTests : IDisposable
 	{
+		static readonly string settings = Path.Combine (Host.FilesDir, "shared_prefs", "DICOMServer.txt");
+		readonly string earlier = File.Exists (settings) ? File.ReadAllText (settings) : null;
+
+		/// <summary>Leaves the app's server settings as the test found them.</summary>
+		public void Dispose ()
+		{
+			if (earlier != null)
+				File.WriteAllText (settings, earlier);
+			else if (File.Exists (settings))
+				File.Delete (settings);
+		}
+
 		public static int FreePort ()
 		{
 			var l = new TcpListener (IPAddress.Loopback, 0);
@@ -53,7 +65,6 @@ namespace DirectView.Tests
 		[Fact]
 		public void ServerAnswersEchoStoresFilesRejectsOtherTitlesAndKeepsItsFields ()
 		{
-			string settings = Path.Combine (Host.FilesDir, "shared_prefs", "DICOMServer.txt");
 			if (File.Exists (settings))
 				File.Delete (settings);
 			OpenServerScreen ();
