@@ -1,6 +1,6 @@
-// The host's part, as the phone and its user would do it: starts the app's MainActivity (with
-// file://PATH as the Intent's data when a path is given), then takes one action a line from standard
-// input and prints the screen after each.
+// The host's part, as the phone and its user would do it: starts the app's MainActivity (with the
+// file's file:// address, escaped as a phone escapes it, as the Intent's data when a path is given),
+// then takes one action a line from standard input and prints the screen after each.
 using System;
 using System.Globalization;
 using System.IO;
@@ -10,7 +10,7 @@ static class Launcher
 {
 	static int Main (string[] args)
 	{
-		string data = args.Length > 0 ? "file://" + Path.GetFullPath (args [0]) : null;
+		string data = args.Length > 0 ? new Uri (Path.GetFullPath (args [0])).AbsoluteUri : null;
 		Host.Launch (typeof (com.fendevex.directdicomviewer.MainActivity), data);
 		Console.Write (Host.Screen ());
 		string line;

@@ -1,5 +1,5 @@
 // Stand-in for the Android platform's content, OS and resource types as Xamarin.Android exposes them:
-// contexts, intents and their extras, assets read from the app's Assets folder in the output, the
+// contexts, intents with their data address and extras, assets read from the app's Assets folder in the output, the
 // fixed portrait screen, and the app's private files.
 using System;
 using System.Collections.Generic;
@@ -53,11 +53,24 @@ namespace Android.Content
 
 		internal Type Component { get; private set; }
 		public string DataString { get; internal set; }
+		public Android.Net.Uri Data { get { return DataString == null ? null : new Android.Net.Uri (DataString); } }
 		public Android.OS.Bundle Extras { get; } = new Android.OS.Bundle ();
 
 		public Intent PutExtra (string name, string value) { Extras.values [name] = value; return this; }
 		public Intent PutStringArrayListExtra (string name, IList<string> value) { Extras.values [name] = value == null ? null : new List<string> (value); return this; }
 		public string GetStringExtra (string name) { return Extras.GetString (name); }
+	}
+}
+
+namespace Android.Net
+{
+	public class Uri : Java.Lang.Object
+	{
+		readonly System.Uri uri;
+		internal Uri (string uriString) { uri = new System.Uri (uriString); }
+
+		/// <summary>The decoded path, without the scheme and the authority.</summary>
+		public string Path { get { return System.Uri.UnescapeDataString (uri.AbsolutePath); } }
 	}
 }
 

@@ -32,7 +32,10 @@ namespace Android.Graphics
 	}
 
 	/// <summary>No image codec stands behind this host: a bitmap can't be decoded here.</summary>
-	public class Bitmap : Java.Lang.Object { }
+	public class Bitmap : Java.Lang.Object
+	{
+		public void Recycle () { }
+	}
 
 	public static class BitmapFactory
 	{

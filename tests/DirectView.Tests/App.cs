@@ -13,7 +13,7 @@ namespace DirectView.Tests
 	{
 		public static Activity Start (string file = null)
 		{
-			return Host.Launch (typeof (MainActivity), file == null ? null : "file://" + file);
+			return Host.Launch (typeof (MainActivity), file == null ? null : new Uri (file).AbsoluteUri);
 		}
 
 		/// <summary>Starts the app with no file and closes its info dialog.</summary>
@@ -56,7 +56,7 @@ namespace DirectView.Tests
 			var pixels = new short [16 * 16];
 			for (int i = 0; i < pixels.Length; i++)
 				pixels [i] = (short)(i % 16 < 8 ? 0 : 1000);
-			string file = Dicom.Image16 (Path.Combine (Dicom.TempFolder (), "start.dcm"), "START^FILE", 16, 16, pixels, true,
+			string file = Dicom.Image16 (Path.Combine (Dicom.TempFolder (), "start file.dcm"), "START^FILE", 16, 16, pixels, true,
 				(0x28, 0x1050, "DS", "500"), (0x28, 0x1051, "DS", "1000"));
 			App.Start (file);
 			string screen = Host.Screen ();

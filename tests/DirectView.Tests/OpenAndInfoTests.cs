@@ -28,6 +28,13 @@ namespace DirectView.Tests
 			Host.Item (1);
 			Host.WaitIdle ();
 			Assert.Contains ("[0] ..\n[1] head.dcm\n[2] notes.txt\n", Host.Screen ());
+			Host.Item (2);
+			Host.WaitIdle ();
+			Host.Ok ();
+			Host.WaitIdle ();
+			Assert.DoesNotContain ("/", Host.Screen ());          // a failed first open shows no window
+			Host.Menu ("Open");
+			Host.WaitIdle ();
 			Host.Item (1);
 			Host.WaitIdle ();
 			screen = Host.Screen ();

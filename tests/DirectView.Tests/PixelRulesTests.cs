@@ -73,6 +73,13 @@ namespace DirectView.Tests
 				.Append ((0x7FE0, 0x10, "OW", new short[] { -500, 300 })).ToArray ()));
 			Assert.Equal (0, Gray (u, 0, 0));
 			Assert.InRange (Gray (u, 0, 1), 127, 128);
+
+			// 12 bits signed in 16: 0x0E0C is -500 from its high bit 11, shown and auto windowed as such
+			u = Open (Image (1, 2, "MONOCHROME2", Window ("0", "2000").Concat (new (int, int, string, object)[] { (0x28, 2, "US", 1), (0x28, 0x100, "US", 16),
+				(0x28, 0x101, "US", 12), (0x28, 0x102, "US", 11), (0x28, 0x103, "US", 1), (0x7FE0, 0x10, "OW", new ushort[] { 0x0E0C, 500 }) }).ToArray ()));
+			Assert.Equal (new[] { 63, 191 }, new[] { Gray (u, 0, 0), Gray (u, 0, 1) });
+			u.AutoWindowLevelWidth ();
+			Assert.Equal ((0f, 1000f), (u.windowLevel, u.windowWidth));
 		}
 
 		[Fact]

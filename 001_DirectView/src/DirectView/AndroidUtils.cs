@@ -25,16 +25,11 @@ namespace DirectView
 
 			//cache file is created 
 			try {
-				Stream inputStream = Application.Context.Resources.OpenRawResource (resourceID);
-				byte[] buffer = new byte[inputStream.Length - inputStream.Position];
-
-				inputStream.Read (buffer, 0, buffer.Length);
-
-				Stream outputStream = Application.Context.OpenFileOutput (filename, FileCreationMode.Private);
-			
-				outputStream.Write (buffer, 0, buffer.Length);
-				outputStream.Close ();
-				inputStream.Close ();
+				// A resource stream has no length, so it is copied as it is read.
+				using (Stream inputStream = Application.Context.Resources.OpenRawResource (resourceID))
+				using (Stream outputStream = Application.Context.OpenFileOutput (filename, FileCreationMode.Private)) {
+					inputStream.CopyTo (outputStream);
+				}
 			} catch (Java.IO.IOException e) {
 				e.PrintStackTrace ();
 			}
@@ -49,11 +44,12 @@ namespace DirectView
 		public static string ContentFromAssets (string filename)
 		{
 			try {
-				Stream inputStream = Application.Context.Assets.Open (filename);
-				StreamReader sr = new StreamReader (inputStream);
-				string content = sr.ReadToEnd ();
-				inputStream.Close ();
-				return content;
+				using (Stream inputStream = Application.Context.Assets.Open (filename))
+				using (StreamReader sr = new StreamReader (inputStream)) {
+					string content = sr.ReadToEnd ();
+					inputStream.Close ();
+					return content;
+				}
 			} catch (Exception e) {
 				Log.Error ("ContentFromAssets", e.Message);
 				return null;

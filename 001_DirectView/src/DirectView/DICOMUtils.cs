@@ -40,6 +40,7 @@ namespace DirectView
 
         private AcrNemaFile file;
         private String dcmFilename;
+        private String loadedFilename;
         private DataElementDictionary elementDic = new DataElementDictionary();
         private UidDictionary uidDic = new UidDictionary();
 
@@ -64,6 +65,7 @@ namespace DirectView
         public int samplesPerPixel = 1;
         public int pixelRepresentation;
         public int bitsMask;
+        private int signShift;
         public string photometricInterpretation = "RGB";
         public int planarConfiguration;
         public Color[] LUT;
@@ -182,11 +184,12 @@ namespace DirectView
                 info = "Empty filename!";
                 return false;
             }
-            if (dcmFilename == filename)
+            if (loadedFilename == filename)
             {
                 info = "Same file!";
                 return true;
             }
+            loadedFilename = null;
             dcmFilename = fromAssets ? AndroidUtils.FileFromAssets(filename) : filename;
             AcrNemaFile newFile = null;
             try
@@ -309,6 +312,7 @@ namespace DirectView
                 bitsMask = -1;
                 bitsMask <<= file.PixelData.HighBit + 1;
                 bitsMask = ~bitsMask;
+                signShift = 15 - file.PixelData.HighBit;
                 Tag numberOfFramesTag = new Tag("0028", "0008");
                 Tag defaultWindowCenter = new Tag("0028", "1050");
                 Tag defaultWindowWidthTag = new Tag("0028", "1051");
@@ -546,7 +550,7 @@ namespace DirectView
                                 bool isDicomOrACRNEMA = DicomFile.IsDicomFile(f) || AcrNemaFile.IsAcrNemaFile(f);
                                 if (!isDicomOrACRNEMA)
                                     continue;
-                                DicomFile df = new DicomFile(f);
+                                AcrNemaFile df = DicomFile.IsDicomFile(f) ? new DicomFile(f) : new AcrNemaFile(f);
                                 openDicom.DataStructure.DataSet.DataSet ds = df.DataSet;
                                 bool hasUID = ds.Contains(seriesUID);
                                 bool hasPos = ds.Contains(imagePosition);
@@ -653,6 +657,7 @@ namespace DirectView
                     UpdateImage();
                 }
                 
+                loadedFilename = dcmFilename;
                 return true;
             }
             info = "No pixel data!";
@@ -714,7 +719,7 @@ namespace DirectView
                 {
                     for (int i = 0; i < width * height; i++)
                     {
-                        pixelValue = (short)(data16[i + frameIndex] & bitsMask) * rescaleSlope + rescaleIntercept;
+                        pixelValue = ((short)((data16[i + frameIndex] & bitsMask) << signShift) >> signShift) * rescaleSlope + rescaleIntercept;
                         if (pixelValue < minPixelValue)
                             minPixelValue = pixelValue;
                         if (pixelValue > maxPixelValue)
@@ -903,7 +908,7 @@ namespace DirectView
                         {
                             int indexR = i * width + j;
                             int indexP = (i * widthPowerOf2 + j) * 4;
-                            float pixel = (short)(data16[indexR + frameIndex] & bitsMask) * rescaleSlope + rescaleIntercept;
+                            float pixel = ((short)((data16[indexR + frameIndex] & bitsMask) << signShift) >> signShift) * rescaleSlope + rescaleIntercept;
                             float del = pixel * gain + constant;
                             if (del > 255)
                                 del = 255;

@@ -88,7 +88,10 @@ namespace DirectView
 		public static int LoadTexture (int resourceId)
 		{
 			Bitmap bitmap = BitmapFactory.DecodeResource (Application.Context.Resources, resourceId);
-			return LoadTexture (bitmap);
+			int id = LoadTexture (bitmap);
+			if (bitmap != null)
+				bitmap.Recycle ();
+			return id;
 		}
 
 		public static int LoadTexture (string filename)
@@ -104,7 +107,10 @@ namespace DirectView
 
 			Java.IO.File file = new Java.IO.File (filename);
 			Bitmap bitmap = BitmapFactory.DecodeFile (file.AbsolutePath);
-			return LoadTexture (bitmap);
+			int id = LoadTexture (bitmap);
+			if (bitmap != null)
+				bitmap.Recycle ();
+			return id;
 		}
 
 		public static int LoadTexture (Bitmap bitmap)
@@ -119,6 +125,9 @@ namespace DirectView
 			// needs mipmaps; without them the texture is incomplete.
 			GL.TexParameter (TextureTarget.Texture2D, TextureParameterName.TextureMinFilter, (int)All.Linear);
 			GL.TexParameter (TextureTarget.Texture2D, TextureParameterName.TextureMagFilter, (int)All.Linear);
+			// ES 2.0 only samples non-power-of-two textures with clamp-to-edge wrapping.
+			GL.TexParameter (TextureTarget.Texture2D, TextureParameterName.TextureWrapS, (int)All.ClampToEdge);
+			GL.TexParameter (TextureTarget.Texture2D, TextureParameterName.TextureWrapT, (int)All.ClampToEdge);
 
 			GLUtils.TexImage2D ((int)All.Texture2D, 0, bitmap , 0);
 			return id;
@@ -134,6 +143,7 @@ namespace DirectView
 			GL.TexParameter (TextureTarget.Texture2D, TextureParameterName.TextureWrapT, (int)All.ClampToEdge);
 			Android.Graphics.Bitmap bitmap = Android.Graphics.BitmapFactory.DecodeResource (context.Resources, resourceId);
 			Android.Opengl.GLUtils.TexImage2D ((int)All.Texture2D, 0, bitmap, 0);
+			bitmap.Recycle ();
 		}
 	}
 }

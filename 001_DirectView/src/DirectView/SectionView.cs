@@ -374,11 +374,11 @@ namespace DirectView
 	        GL.UniformMatrix4 (mvpUniformIndex, false, ref modelViewProjectionMatrix);
 
 	        int positionIndex = GL.GetAttribLocation (programHandle, "a_position");
-	        GL.VertexAttribPointer<float> (0, 3, VertexAttribPointerType.Float, false, 0, verticesQuad);
+	        GL.VertexAttribPointer<float> (positionIndex, 3, VertexAttribPointerType.Float, false, 0, verticesQuad);
 	        GL.EnableVertexAttribArray (positionIndex);
 
 	        int texCoordIndex = GL.GetAttribLocation (programHandle, "a_texCoord");
-	        GL.VertexAttribPointer<float> (1, 2, VertexAttribPointerType.Float, false, 0, texCoordQuad);
+	        GL.VertexAttribPointer<float> (texCoordIndex, 2, VertexAttribPointerType.Float, false, 0, texCoordQuad);
 	        GL.EnableVertexAttribArray (texCoordIndex);
 
 
@@ -426,9 +426,9 @@ namespace DirectView
 		public string NeedUpdateDicomFile (string filename, bool fromAssets)
 		{
 			string res = OpenDicomFile (filename, fromAssets, false);
-			// The alert and listener updates are deferred to the next OnUpdateFrame, and the error
-			// string goes straight back to the caller.
-			PostOpenDicomFileFlag = true;
+			// On success the listener updates are deferred to the next OnUpdateFrame; on failure
+			// nothing is posted, and the error string goes straight back to the caller.
+			PostOpenDicomFileFlag = res == null;
 			return res;
 		}
 

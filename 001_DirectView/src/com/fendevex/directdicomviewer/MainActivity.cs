@@ -212,7 +212,7 @@ namespace com.fendevex.directdicomviewer
 					int pos = filename.IndexOf("://");
 					if (pos >= 0)
 					{        
-						string openFilename = filename.Substring(pos + 3);
+						string openFilename = Intent.Data.Path;
 						sectionView.FirstTimeFilename = openFilename;
 						openingDicomFile = true;
 						Android.Util.Log.Info ("DirectView", "Open file:" + openFilename);
