@@ -151,14 +151,18 @@ namespace Com.Solteno.Dicom {
 		{
 			if (id_openFileRead_Ljava_lang_String_ == IntPtr.Zero)
 				id_openFileRead_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "openFileRead", "(Ljava/lang/String;)V");
-			// The string becomes a JNI local reference. It is released after the call so that
-			// repeated calls do not fill the local reference table.
+			// The string becomes a JNI local reference. It is released after the call, even when
+			// the file cannot be opened and the call throws, so that repeated calls do not fill the
+			// local reference table.
 			IntPtr native_p0 = JNIEnv.NewString (p0);
-			if (GetType () == ThresholdType)
-				JNIEnv.CallVoidMethod  (Handle, id_openFileRead_Ljava_lang_String_, new JValue (native_p0));
-			else
-				JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "openFileRead", "(Ljava/lang/String;)V"), new JValue (native_p0));
-			JNIEnv.DeleteLocalRef (native_p0);
+			try {
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_openFileRead_Ljava_lang_String_, new JValue (native_p0));
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "openFileRead", "(Ljava/lang/String;)V"), new JValue (native_p0));
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
 		}
 
 		static Delegate cb_openFileWrite_Ljava_lang_String_;

@@ -1000,8 +1000,12 @@ public class SoltenoJNI : Java.Lang.Object {
   public static void Stream_openFileRead (long p0, Stream p1, string p2) {
     IntPtr method = StaticMethod (ref id_Stream_openFileRead, "Stream_openFileRead", "(JLcom/solteno/dicom/Stream;Ljava/lang/String;)V");
     IntPtr native_p2 = JNIEnv.NewString (p2);
-    JNIEnv.CallStaticVoidMethod (class_ref, method, new JValue[] { new JValue (p0), new JValue (p1), new JValue (native_p2) });
-    JNIEnv.DeleteLocalRef (native_p2);
+    try {
+      JNIEnv.CallStaticVoidMethod (class_ref, method, new JValue[] { new JValue (p0), new JValue (p1), new JValue (native_p2) });
+    } finally {
+      // A file that cannot be opened makes the call throw; the reference is deleted all the same.
+      JNIEnv.DeleteLocalRef (native_p2);
+    }
   }
 
   static IntPtr id_Stream_openFileWrite;
