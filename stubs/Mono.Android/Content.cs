@@ -1,6 +1,6 @@
 // Stand-in for the Android platform's content, OS and resource types as Xamarin.Android exposes them:
-// contexts, intents with their data address and extras, assets read from the app's Assets folder in the output, the
-// fixed portrait screen, and the app's private files.
+// contexts, intents with their data address and extras, assets read from the app's Assets folder in
+// the output, the fixed portrait screen, and the app's private files.
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -47,7 +47,6 @@ namespace DirectView
 				using (Stream inputStream = Application.Context.Assets.Open (filename))
 				using (StreamReader sr = new StreamReader (inputStream)) {
 					string content = sr.ReadToEnd ();
-					inputStream.Close ();
 					return content;
 				}
 			} catch (Exception e) {
