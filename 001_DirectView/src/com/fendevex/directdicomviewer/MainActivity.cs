@@ -69,32 +69,29 @@ namespace com.fendevex.directdicomviewer
 			int actionBarHeight = (int) actionBarSizeTypedArray.GetDimension (0, 0);
 			actionBarSizeTypedArray.Recycle();
 
-			float bottomSliderHeightFactor = 0.026041666f;
-			int mLogViewWidth = 1726;
-			float mLogViewLeftOffsetFactor = 0.27272728f;
-			float mTextLineHeightFactor = 100.0f / mLogViewWidth / 2.0f;
-			float mTextScoreRightFactor = 0.09090909f;
-			float mTextPercentRightFactor = (mLogViewWidth - 300.0f) / mLogViewWidth;
-			float mTextComboRightFactor = (mLogViewWidth - 200.0f) / mLogViewWidth;
-			float mTextComboBottomFactor = 100.0f / mLogViewWidth;
-			float mTextTimeBottomFactor = 200.0f / mLogViewWidth;
+			float bottomMarginFactor = 0.026041666f;
+			int referenceHeight = 1726;
+			float textWidthFactor = 0.27272728f;
+			float textLineHeightFactor = 100.0f / referenceHeight / 2.0f;
+			float sliderTopFactor = (referenceHeight - 300.0f) / referenceHeight;
+			float sliderHeightFactor = 100.0f / referenceHeight;
 			
 			
-			int bottomSliderHeight = (int)(r.Height() - actionBarHeight - bottomSliderHeightFactor * r.Height());
-			int logViewWidth = (int)(mLogViewLeftOffsetFactor * r.Width());
-			int textLineHeight = (int)(mTextLineHeightFactor * bottomSliderHeight);
+			int contentHeight = (int)(r.Height() - actionBarHeight - bottomMarginFactor * r.Height());
+			int textWidth = (int)(textWidthFactor * r.Width());
+			int textLineHeight = (int)(textLineHeightFactor * contentHeight);
 			int displayWidth = r.Width();
-			int textPercentRightOffset = (int)(mTextPercentRightFactor * bottomSliderHeight);
-			int comboYOffset = (int)(mTextComboBottomFactor * bottomSliderHeight);
+			int sliderTop = (int)(sliderTopFactor * contentHeight);
+			int sliderHeight = (int)(sliderHeightFactor * contentHeight);
 			
 			TextView textWindow = new TextView(this);
 			textWindow.SetX(0);
 			textWindow.SetY(textLineHeight * 4);
-			ViewGroup.LayoutParams floatParams = new ViewGroup.LayoutParams(logViewWidth, textLineHeight);
+			ViewGroup.LayoutParams floatParams = new ViewGroup.LayoutParams(textWidth, textLineHeight);
 			textWindow.LayoutParameters = floatParams;
 			textWindow.SetTextColor(Android.Graphics.Color.Red);
 			
-			sectionView.evtUpdateWindowLevelWidth += ((float level, float width, int bind) => {
+			sectionView.evtUpdateWindowLevelWidth += ((float level, float width, int bits) => {
 				textWindow.Text = level.ToString("F0") + "/" + width.ToString("F0");
 			});
 			
@@ -124,21 +121,21 @@ namespace com.fendevex.directdicomviewer
 			textPatientSex.SetTextColor(Android.Graphics.Color.Blue);
 			
 			TextView textModality = new TextView(this);
-			textModality.SetX(displayWidth - logViewWidth);
+			textModality.SetX(displayWidth - textWidth);
 			textModality.SetY(0);
 			textModality.LayoutParameters = floatParams;
 			textModality.SetTextColor(Android.Graphics.Color.Blue);
 			textModality.Gravity = GravityFlags.Right;
 			
 			TextView textManufacturer = new TextView(this);
-			textManufacturer.SetX(displayWidth - logViewWidth);
+			textManufacturer.SetX(displayWidth - textWidth);
 			textManufacturer.SetY(textLineHeight);
 			textManufacturer.LayoutParameters = floatParams;
 			textManufacturer.SetTextColor(Android.Graphics.Color.Blue);
 			textManufacturer.Gravity = GravityFlags.Right;
 			
 			TextView textInstitution = new TextView(this);
-			textInstitution.SetX(displayWidth - logViewWidth);
+			textInstitution.SetX(displayWidth - textWidth);
 			textInstitution.SetY(textLineHeight * 2);
 			textInstitution.LayoutParameters = floatParams;
 			textInstitution.SetTextColor(Android.Graphics.Color.Blue);
@@ -157,10 +154,10 @@ namespace com.fendevex.directdicomviewer
 			// scrollbar
 			SeekBar seekSlice = new SeekBar(this);
 			seekSlice.SetX(0);
-			seekSlice.SetY(textPercentRightOffset);
+			seekSlice.SetY(sliderTop);
 			seekSlice.Visibility = ViewStates.Invisible;
 			
-			ViewGroup.LayoutParams seekParams = new ViewGroup.LayoutParams(dm.WidthPixels, comboYOffset);
+			ViewGroup.LayoutParams seekParams = new ViewGroup.LayoutParams(dm.WidthPixels, sliderHeight);
 			seekSlice.LayoutParameters = seekParams;
 			seekSlice.ProgressChanged += ((sender, e) => {
 				sectionView.UpdateImageFrame(e.Progress);
@@ -284,10 +281,10 @@ namespace com.fendevex.directdicomviewer
 			else if (item.ItemId == 5) { // demo
 				sectionView.OpenDicomFile("CT-MONO2-16-brain.dcm", true, true);
 			}
-			else if (item.ItemId == 6) { // window level preset
+			else if (item.ItemId == _presetWindowItemID) { // window level preset
 				sectionView.DefaultWindowLevelWidth();
 			}
-			else if (item.ItemId == 7) { // window level auto
+			else if (item.ItemId == _presetWindowItemID + 1) { // window level auto
 				sectionView.AutoWindowLevelWidth();
 			}
 			else
