@@ -330,7 +330,7 @@ namespace DirectView
                 Tag bluePaletteColorLUTData = new Tag("0028", "1203");
 
                 Tag seriesUID = new Tag("0020", "000E");
-                Tag imagePosition = new Tag("0020", "1041");
+                Tag sliceLocationTag = new Tag("0020", "1041");
                 Tag patientNameTag = new Tag("0010", "0010");
                 Tag patientIDTag = new Tag("0010", "0020");
                 Tag patientBirthTag = new Tag("0010", "0030");
@@ -553,15 +553,15 @@ namespace DirectView
                                 AcrNemaFile df = DicomFile.IsDicomFile(f) ? new DicomFile(f) : new AcrNemaFile(f);
                                 openDicom.DataStructure.DataSet.DataSet ds = df.DataSet;
                                 bool hasUID = ds.Contains(seriesUID);
-                                bool hasPos = ds.Contains(imagePosition);
-                                if (hasUID && hasPos)
+                                bool hasLocation = ds.Contains(sliceLocationTag);
+                                if (hasUID && hasLocation)
                                 {
                                     el = ds[seriesUID];
                                     value = el.Value[0].ToString();
                                     String fileUID = value;
                                     if (fileUID != seriesInstanceUID)
                                         continue;
-                                    el = ds[imagePosition];
+                                    el = ds[sliceLocationTag];
                                     value = el.Value[0].ToString();
                                     float location = 0;
                                     if (float.TryParse(value, out location))
