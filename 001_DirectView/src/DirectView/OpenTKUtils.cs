@@ -24,10 +24,9 @@ namespace DirectView
 				throw new InvalidOperationException ("Unable to create shader");
 			}
 
-			int[] compiled = new int[1];
+			int[] logLength = new int[1];
 
-			// compiled[0] is reused, first for the log length and then for the length actually
-			// written.
+			// logLength[0] holds the log length first, then the length actually written.
 			GL.ShaderSource (shader, 1, new string[]{ source }, (int[]) null);
 			GL.CompileShader (shader);
 
@@ -35,12 +34,12 @@ namespace DirectView
 			GL.GetShader(shader, ShaderParameter.CompileStatus, out isCompiled);
 
 			if (isCompiled == 0) {
-				compiled [0] = 0;
-				GL.GetShader (shader, ShaderParameter.InfoLogLength, out compiled[0]);
+				logLength [0] = 0;
+				GL.GetShader (shader, ShaderParameter.InfoLogLength, out logLength[0]);
 
-				if (compiled [0] > 0) {
-					System.Text.StringBuilder sb = new System.Text.StringBuilder(compiled[0]);
-					GL.GetShaderInfoLog (shader, compiled [0], out compiled[0], sb);
+				if (logLength [0] > 0) {
+					System.Text.StringBuilder sb = new System.Text.StringBuilder(logLength[0]);
+					GL.GetShaderInfoLog (shader, logLength [0], out logLength[0], sb);
 					Log.Debug ("GL2", "Couldn't compile shader: " + sb.ToString());
 				}
 				// The shader is deleted before throwing, so a compile failure leaves no handle
@@ -72,11 +71,11 @@ namespace DirectView
 
 			if (linked == 0) {
 			
-				int temp;
-				GL.GetProgram(program, ProgramParameter.InfoLogLength, out temp);
-				if (temp > 0) {
-					System.Text.StringBuilder sb = new System.Text.StringBuilder(temp);
-					GL.GetProgramInfoLog (program, temp, out temp, sb);
+				int logLength;
+				GL.GetProgram(program, ProgramParameter.InfoLogLength, out logLength);
+				if (logLength > 0) {
+					System.Text.StringBuilder sb = new System.Text.StringBuilder(logLength);
+					GL.GetProgramInfoLog (program, logLength, out logLength, sb);
 					Log.Debug ("GL2", "Couldn't link program: " + sb.ToString());
 				}
 				GL.DeleteProgram (program);
