@@ -9,7 +9,7 @@ using Xunit;
 
 namespace DirectView.Tests
 {
-	/// <summary>Jobs 12 to 17: the binding library's C# classes over JNI and solteno_lib.</summary>
+	/// <summary>The binding library's C# classes over JNI and solteno_lib.</summary>
 	public class BindingTests
 	{
 		/// <summary>Reaches the protected GetCPtr of the binding, as a binding's subclass may.</summary>

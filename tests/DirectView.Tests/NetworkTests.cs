@@ -9,7 +9,7 @@ using Xunit;
 
 namespace DirectView.Tests
 {
-	/// <summary>Jobs 10 and 11: the Server and Push screens, with dcmtk's tools as the peers on this machine.</summary>
+	/// <summary>The Server and Push screens, with dcmtk's tools as the peers on this machine.</summary>
 	public class NetworkTests : IDisposable
 	{
 		static readonly string settings = Path.Combine (Host.FilesDir, "shared_prefs", "DICOMServer.txt");

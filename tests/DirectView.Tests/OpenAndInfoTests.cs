@@ -6,7 +6,7 @@ using Xunit;
 
 namespace DirectView.Tests
 {
-	/// <summary>Jobs 3 and 4: Open through the file picker, and the Info screen.</summary>
+	/// <summary>Open through the file picker, and the Info screen.</summary>
 	public class OpenAndInfoTests
 	{
 		[Fact]

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace DirectView.Tests
 {
-	/// <summary>Jobs 5 to 8 through the running app: window presets, drag, pinch and the slider.</summary>
+	/// <summary>Window presets, drag, pinch and the slider, through the running app.</summary>
 	public class ViewerTests
 	{
 		static void Demo ()
