@@ -6,7 +6,7 @@ using Xunit;
 
 namespace DirectView.Tests
 {
-	/// <summary>JPEG and RLE pixel data decoded through the binding (002) and solteno_lib.</summary>
+	/// <summary>JPEG and RLE pixel data decoded through the binding (ComSoltenoDicom) and solteno_lib.</summary>
 	public class CompressedTests
 	{
 		/// <summary>A copy in a folder of its own, so no series scan meets the other test files.</summary>
