@@ -46,8 +46,7 @@ namespace DirectView
 			try {
 				using (Stream inputStream = Application.Context.Assets.Open (filename))
 				using (StreamReader sr = new StreamReader (inputStream)) {
-					string content = sr.ReadToEnd ();
-					return content;
+					return sr.ReadToEnd ();
 				}
 			} catch (Exception e) {
 				Log.Error ("ContentFromAssets", e.Message);

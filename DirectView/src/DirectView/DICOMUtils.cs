@@ -137,8 +137,7 @@ namespace DirectView
                     }
                     else if (el.ValueLength.Value <= 90)
                     {
-                        String content = el.Value[0].ToString();
-                        dicomInfo.Add(content);
+                        dicomInfo.Add(el.Value[0].ToString());
                     }
                     else
                     {
@@ -558,8 +557,7 @@ namespace DirectView
                                 {
                                     el = ds[seriesUID];
                                     value = el.Value[0].ToString();
-                                    String fileUID = value;
-                                    if (fileUID != seriesInstanceUID)
+                                    if (value != seriesInstanceUID)
                                         continue;
                                     el = ds[sliceLocationTag];
                                     value = el.Value[0].ToString();
@@ -571,8 +569,7 @@ namespace DirectView
                                 {
                                     el = ds[seriesUID];
                                     value = el.Value[0].ToString();
-                                    String fileUID = value;
-                                    if (fileUID != seriesInstanceUID)
+                                    if (value != seriesInstanceUID)
                                         continue;
                                     tempList.Add(new FilenameWithSliceLocation(f, cnt));
                                     ++cnt;
